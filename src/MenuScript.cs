@@ -1,0 +1,13 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Button target that returns to the title scene.
+/// </summary>
+public class MenuScript : MonoBehaviour {
+
+    public void MenuButton() {
+        SceneManager.LoadScene("TitleScene");
+    }
+}
