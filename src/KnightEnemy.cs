@@ -34,7 +34,7 @@ public class KnightEnemy : Enemy { //Extension of Enemy base class that has the 
 		lowerBound = gameObject.transform.localPosition.y; //Sets that the lowr bound is this enemies y position
 		upperBound = (gameObject.transform.localPosition.y + YDif); //Takes the upper bounds and sets the bounds to be above the starting location by the distance
 		// XDif is added to the left bound and the start becomes the right bound, so the x patrol
-		// expects XDif to be positive.
+		// expects XDif to be negative.
 		leftBound = (gameObject.transform.localPosition.x + XDif); //Then set the left bound to be the starting location plus the distance
 		rightBound = gameObject.transform.localPosition.x; //Right bound is where the enemy spawns.
 	} //End Start()
@@ -55,10 +55,6 @@ public class KnightEnemy : Enemy { //Extension of Enemy base class that has the 
 		walkingDistance.x = ((enemySpeedX * enemyDirectionX) * Time.deltaTime); //^^^
 
 		EnemyMovement(); //Calling the enemy movement function to determin if the example moves.
-
-		// Movement also happens here, so the knight moves twice per step when the light is off.
-		// When the light is on, this line still moves it.
-		transform.Translate((enemySpeedX * walkingDistance.x), (enemySpeedY * walkingDistance.y), 0); //Gives the movement of the bounds to the enemy.
 	} //End FixedUpdate()
 
 	void EnemyMovement() {
@@ -66,11 +62,11 @@ public class KnightEnemy : Enemy { //Extension of Enemy base class that has the 
 		if(enemyDirectionX == 1) { //If the enemy is moving right 
 			// The enemy starts at the right bound with direction 1, so this test is true at once
 			// and sends it toward leftBound.
-			if(gameObject.transform.localPosition.x <= rightBound) { //and hits the right boundary
+			if(gameObject.transform.localPosition.x >= rightBound) { //and hits the right boundary
 				enemyDirectionX = -1; //Set the enemy to move to the left.
 			} //End if
 		} else if(enemyDirectionX == -1) { //If the enemy is moving left
-			if(gameObject.transform.localPosition.x >= leftBound) { //and hits the left boundary
+			if(gameObject.transform.localPosition.x <= leftBound) { //and hits the left boundary
 				enemyDirectionX = 1; //Set the enemy to move right.
 			} //End if
 		} //End if
