@@ -98,7 +98,7 @@ public static class Scenes {
 		Enemy("EnemyTest", 50, 0).AddComponent<EnemyTest>().YDif = 3;
 		Enemy("KnightEnemy", 55, 0).AddComponent<KnightEnemy>().YDif = 3;
 		Enemy("GhostEnemy", 0, -150).AddComponent<GhostEnemy>();
-		Enemy("ZombieEnemy", 0, 150).AddComponent<ZombieEnemy>();
+		Enemy("ZombieEnemy", 0, 250).AddComponent<ZombieEnemy>();
 
 		GameObject ui = Canvas("UI");
 		foreach(string name in new[] { "MessageText", "LifeText", "ToolTip" }) {
