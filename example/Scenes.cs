@@ -40,7 +40,6 @@ public static class Scenes {
 		GameObject text = Make("InstructionText", parent: canvas);
 		text.AddComponent<Text>();
 		InstructionManager manager = text.AddComponent<InstructionManager>();
-		manager.numPages = 3;
 		PageButton("PrevButton", "Prev", canvas, manager.PrevPage);
 		PageButton("NextButton", "Next", canvas, manager.NextPage);
 		Wire(Make("MenuButton", parent: canvas), manager.MenuButton);

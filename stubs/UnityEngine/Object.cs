@@ -120,7 +120,6 @@ namespace UnityEngine {
 	}
 
 	public struct LayerMask {
-		public int value;
 	}
 
 	public sealed class TextAreaAttribute : System.Attribute {
