@@ -71,16 +71,16 @@ public static class Program {
 			screen.Append("LightBar: " + (Shown(bar) ? bar.GetComponent<Slider>().value.ToString() : "hidden") + "\n");
 		}
 		foreach(GameObject image in new[] { "KeyImage", "RelicImage" }.Select(GameObject.Find).Where(o => o != null)) {
-			bool shown = image.GetComponent<Image>().enabled && Shown(image);
-			screen.Append(image.name + ": " + (shown ? ColorName(image.GetComponent<Image>().color) : "hidden") + "\n");
+			Image picture = image.GetComponent<Image>();
+			screen.Append(image.name + ": " + (picture.enabled && Shown(image) ? ColorName(picture.color) : "hidden") + "\n");
 		}
 		return screen.Append("Objects: " + string.Join(", ", EngineHost.objects.Where(o => CanvasOf(o) == null).Select(Describe)) + "\n").ToString();
 	}
 
 	static string Describe(GameObject o) {
 		SpriteRenderer sprite = o.GetComponent<SpriteRenderer>();
-		string colour = sprite == null || ColorName(sprite.color) == "white" ? "" : " " + ColorName(sprite.color);
-		return o.name + " (" + o.transform.position.x.ToString("0.##") + ", " + o.transform.position.y.ToString("0.##") + ")" + colour;
+		string colour = sprite == null ? "white" : ColorName(sprite.color);
+		return o.name + " (" + o.transform.position.x.ToString("0.##") + ", " + o.transform.position.y.ToString("0.##") + ")" + (colour == "white" ? "" : " " + colour);
 	}
 
 	static string ColorName(Color c) {
@@ -94,12 +94,11 @@ public static class Program {
 	}
 
 	static Canvas CanvasOf(GameObject o) {
-		for(Transform t = o.transform; t != null; t = t.parent) {
-			if(t.GetComponent<Canvas>() != null) {
-				return t.GetComponent<Canvas>();
-			}
+		Canvas canvas = null;
+		for(Transform t = o.transform; t != null && canvas == null; t = t.parent) {
+			canvas = t.GetComponent<Canvas>();
 		}
-		return null;
+		return canvas;
 	}
 
 	static bool Shown(GameObject o) {
