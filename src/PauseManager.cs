@@ -22,6 +22,7 @@ public class PauseManager : MonoBehaviour {
         menuButtons[2] = GameObject.Find("QuitButton").GetComponent<Button>();
 
         pauseMenu.enabled = false;
+        Time.timeScale = 1;
 
     }
 	

@@ -142,12 +142,15 @@ public class EnemyTests {
 		Play.Type("wait 1");
 		Assert.NotEqual(patrol, Play.Get("EnemyTest").transform.position);
 
-		Play.Type("Escape");
-		Play.Type("click RestartButton");
-		Assert.Equal("TitleScene", Play.Scene);
-		Play.Start("Level1");
-		Play.Type("Escape");
-		Play.Type("click MenuButton");
-		Assert.Equal("TitleScene", Play.Scene);
+		//Either button leaves for the title, and the next new game runs.
+		foreach(string button in new[] { "RestartButton", "MenuButton" }) {
+			Play.Type("Escape");
+			Play.Type("click " + button);
+			Assert.Equal("TitleScene", Play.Scene);
+			Play.Type("click StartButton");
+			Play.Type("D 20");
+			Play.Type("wait 1");
+			Assert.Equal(2f, Play.Get("PlayerNatalie").transform.position.x, 0.01f);
+		}
 	}
 }
