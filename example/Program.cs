@@ -74,6 +74,10 @@ public static class Program {
 			Image picture = image.GetComponent<Image>();
 			screen.Append(image.name + ": " + (picture.enabled && Shown(image) ? ColorName(picture.color) : "hidden") + "\n");
 		}
+		string[] buttons = EngineHost.All<Button>().Where(b => b.enabled && Shown(b.gameObject)).Select(b => b.gameObject.name).ToArray();
+		if(buttons.Length > 0) {
+			screen.Append("Buttons: " + string.Join(", ", buttons) + "\n");
+		}
 		return screen.Append("Objects: " + string.Join(", ", EngineHost.objects.Where(o => CanvasOf(o) == null).Select(Describe)) + "\n").ToString();
 	}
 
