@@ -50,12 +50,12 @@ public static class Program {
 		}
 	}
 
-	//A shown, enabled button takes the click; the screen is printed a frame later, when a scene it loads has started.
+	//The named button takes the click if it is pressable; the screen is printed a frame later, when a scene it loads has started.
 	static void Click(string name) {
 		GameObject target = GameObject.Find(name);
 		Button button = target == null ? null : target.GetComponent<Button>();
 		EngineHost.Hold();
-		if(button != null && button.enabled && Shown(target)) {
+		if(Pressable(button)) {
 			button.onClick.Invoke();
 		}
 		Run(2);
@@ -74,7 +74,7 @@ public static class Program {
 			Image picture = image.GetComponent<Image>();
 			screen.Append(image.name + ": " + (picture.enabled && Shown(image) ? ColorName(picture.color) : "hidden") + "\n");
 		}
-		string[] buttons = EngineHost.All<Button>().Where(b => b.enabled && Shown(b.gameObject)).Select(b => b.gameObject.name).ToArray();
+		string[] buttons = EngineHost.All<Button>().Where(Pressable).Select(b => b.gameObject.name).ToArray();
 		if(buttons.Length > 0) {
 			screen.Append("Buttons: " + string.Join(", ", buttons) + "\n");
 		}
@@ -103,6 +103,11 @@ public static class Program {
 			canvas = t.GetComponent<Canvas>();
 		}
 		return canvas;
+	}
+
+	//A button takes a click when it is enabled and shown.
+	static bool Pressable(Button button) {
+		return button != null && button.enabled && Shown(button.gameObject);
 	}
 
 	static bool Shown(GameObject o) {
