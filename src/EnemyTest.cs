@@ -36,8 +36,8 @@ public class EnemyTest : MonoBehaviour {
 
 		// Only exactly 1 or -1 set the x bounds. Any other value leaves both bounds at 0.
 		if(enemyDirectionX == 1) { //If the enemy starts off to the right
-			leftBound = (gameObject.transform.localPosition.x + XDif); //Then set the left bound to be the starting location plus the distance
-			rightBound = gameObject.transform.localPosition.x; //Right bound is where the enemy spawns.
+			leftBound = System.Math.Min(gameObject.transform.localPosition.x, gameObject.transform.localPosition.x + XDif); //Then set the left bound to the lower of the starting location and the starting location plus the distance
+			rightBound = System.Math.Max(gameObject.transform.localPosition.x, gameObject.transform.localPosition.x + XDif); //Right bound is the higher of the two, so XDif may point either way.
 		} else if(enemyDirectionX == -1) { //If the enemy starts on the left
 			leftBound = gameObject.transform.localPosition.x; //Then set the left bound to be the starting location plus the distance
 			rightBound = (gameObject.transform.localPosition.x + XDif);  //Right bound is where the enemy spawns.
@@ -53,9 +53,8 @@ public class EnemyTest : MonoBehaviour {
 			enemySpeedY = 0; //No movement on y-axis
 		} //End if
 
-		// The step is speed times direction times deltaTime. EnemyMovement then multiplies by the
-		// speed again, so the movement scales with speed squared. For example, speed 2 at 0.02s
-		// moves 0.08 per step.
+		// The step is speed times direction times deltaTime. For example, speed 2 at 0.02s moves
+		// 0.04 per step.
 		walkingDistance.y = ((enemySpeedY * enemyDirectionY) * Time.deltaTime); //Getting both of the individual distances the enemy is going to move, y and x axis's
 		walkingDistance.x = ((enemySpeedX * enemyDirectionX) * Time.deltaTime);
 
@@ -78,7 +77,7 @@ public class EnemyTest : MonoBehaviour {
 		} //End if
 
 		// Translate moves in local space, so a rotated enemy walks along its own axes.
-		transform.Translate((enemySpeedX * walkingDistance.x), (enemySpeedY * walkingDistance.y), 0); //Gives the movement to the enemy starting from his original spot.
+		transform.Translate(walkingDistance.x, walkingDistance.y, 0); //Gives the movement to the enemy starting from his original spot.
 	} //End EnemyMovement
 	
 	//Kills the player by colliding with them

@@ -176,6 +176,7 @@ public class GameController : MonoBehaviour {
 	} //End Respawn()
 
 	public void RestartGame() {
+		Time.timeScale = 1; //Starts time again after the pause menu.
 		SceneManager.LoadScene("TitleScene"); //Used to go back to the beginning of the game.
 	} //End RestartGame()
 } //End GameController()

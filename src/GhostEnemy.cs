@@ -55,11 +55,12 @@ public class GhostEnemy : Enemy {
 	} //End Update()
 
 	/// <summary>
-	/// Holding inRange kills the player every physics step. Because the scene reloads, this
-	/// normally happens once per contact.
+	/// inRange is cleared on the kill, so a contact takes one life even if more physics steps run
+	/// before the scene reloads.
 	/// </summary>
 	void FixedUpdate() { //Will be called during a constant time framerate
 		if(inRange) { //Checks to see if player has hit the enemy
+			inRange = false; //One contact, one life.
 			gc.killPlayer(); //Player loses a life
 		} //End if
 	} //End FixedUpdate()
@@ -69,10 +70,9 @@ public class GhostEnemy : Enemy {
 			inRange = true; //Set the inRange boolean to true
 		} //End if
 
-		// && binds tighter than ||, so every Environment hit is ignored. An Enemies hit is ignored
-		// only when the types differ. GameObject types are always equal, so that part is always
-		// false.
-		if(col.gameObject.tag == "Environment" || col.gameObject.tag == "Enemies" && gameObject.GetType() != col.gameObject.GetType()) { //If the object collided with is within the environment or enemies and not the same objec
+		// && binds tighter than ||, so every Environment hit is ignored, and every hit with another
+		// object tagged Enemies.
+		if(col.gameObject.tag == "Environment" || col.gameObject.tag == "Enemies" && gameObject != col.gameObject) { //If the object collided with is within the environment or enemies and not the same objec
 			// IgnoreCollision suppresses later contact between this pair only. The contact that
 			// triggered this call has already happened.
 			Physics2D.IgnoreCollision(col.collider, GetComponent<Collider2D>()); //Having the ghost object go through the environment using a 2D physics object

@@ -33,10 +33,8 @@ public class KnightEnemy : Enemy { //Extension of Enemy base class that has the 
 		gc = GameObject.FindGameObjectWithTag("GameController").GetComponent<GameController>(); //Gets the game controller script to work with.
 		lowerBound = gameObject.transform.localPosition.y; //Sets that the lowr bound is this enemies y position
 		upperBound = (gameObject.transform.localPosition.y + YDif); //Takes the upper bounds and sets the bounds to be above the starting location by the distance
-		// XDif is added to the left bound and the start becomes the right bound, so the x patrol
-		// expects XDif to be negative.
-		leftBound = (gameObject.transform.localPosition.x + XDif); //Then set the left bound to be the starting location plus the distance
-		rightBound = gameObject.transform.localPosition.x; //Right bound is where the enemy spawns.
+		leftBound = System.Math.Min(gameObject.transform.localPosition.x, gameObject.transform.localPosition.x + XDif); //Then set the left bound to the lower of the starting location and the starting location plus the distance
+		rightBound = System.Math.Max(gameObject.transform.localPosition.x, gameObject.transform.localPosition.x + XDif); //Right bound is the higher of the two, so XDif may point either way.
 	} //End Start()
 	
 	void FixedUpdate () {
@@ -60,7 +58,7 @@ public class KnightEnemy : Enemy { //Extension of Enemy base class that has the 
 	void EnemyMovement() {
 		//This portion is for the x-axis; checks to see what direction the enemy is facing and if it is moving vertically or horizontally
 		if(enemyDirectionX == 1) { //If the enemy is moving right 
-			// The enemy starts at the right bound with direction 1, so this test is true at once
+			// With XDif negative the enemy starts at the right bound, so this test is true at once
 			// and sends it toward leftBound.
 			if(gameObject.transform.localPosition.x >= rightBound) { //and hits the right boundary
 				enemyDirectionX = -1; //Set the enemy to move to the left.
@@ -83,7 +81,7 @@ public class KnightEnemy : Enemy { //Extension of Enemy base class that has the 
 		} //End if
 
 		if(!isLightOn) { //If the light is not on then
-			transform.Translate((enemySpeedX * walkingDistance.x), (enemySpeedY * walkingDistance.y), 0); //Moves the enemy up or down and right or left automatically.
+			transform.Translate(walkingDistance.x, walkingDistance.y, 0); //Moves the enemy up or down and right or left automatically.
 		} else { //Else, if the light is on
 			// Translating by zero does nothing. It is the absence of the other Translate here that
 			// stops this call's movement.

@@ -18,7 +18,7 @@ public class MenuController : MonoBehaviour {
         MC = this;
         menuAudio = GameObject.Find("MenuController").GetComponent<AudioSource>();
         // Menu music plays in build indices 0 to 2 and is switched off at index 3 and above. This
-        // check runs only in the first instance's Awake.
+        // check runs in the first instance's Awake, and again after each scene load.
         if (SceneManager.GetActiveScene().buildIndex >= 3) {
             menuAudio.enabled = false;
             Debug.Log("On scene: " + SceneManager.GetActiveScene().buildIndex + ". Audio should be .");
@@ -26,6 +26,7 @@ public class MenuController : MonoBehaviour {
             menuAudio.enabled = true;
             Debug.Log("On scene: " + SceneManager.GetActiveScene().buildIndex + ". Audio should be on.");
         }
+        SceneManager.sceneLoaded += (scene, mode) => menuAudio.enabled = scene.buildIndex < 3;
         DontDestroyOnLoad(gameObject);
     }
 }

@@ -8,6 +8,7 @@ using UnityEngine.SceneManagement;
 public class MenuScript : MonoBehaviour {
 
     public void MenuButton() {
+        Time.timeScale = 1; // Starts time again after the pause menu.
         SceneManager.LoadScene("TitleScene");
     }
 }

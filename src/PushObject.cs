@@ -32,11 +32,13 @@ public class PushObject : MonoBehaviour {
 	} //End OnCollisionEnter2D
 
 	/// <summary>
-	/// This has no parameter and no tag check, so any contact ending freezes the block, even one
-	/// that is not the player.
+	/// Only the player's contact ending freezes the block, so the player can push it past other
+	/// objects.
 	/// </summary>
-	void OnCollisionExit2D() { //This is necessary in order for the game object in which the script is attached to not continue to move if colliding with it.
-		thisObject.isKinematic = true; //This ends the function of the rigidbody and will not allow for the game object to be moving.
+	void OnCollisionExit2D(Collision2D col) { //This is necessary in order for the game object in which the script is attached to not continue to move if colliding with it.
+		if(col.gameObject == player) { //If the player is no longer in contact with the game object, then...
+			thisObject.isKinematic = true; //This ends the function of the rigidbody and will not allow for the game object to be moving.
+		} //End if
 	} //End OnCollisionExit2D
 
 } //End PushObject()

@@ -51,9 +51,10 @@ public class ZombieEnemy : Enemy { //Extension of Enemy base case that allows th
 
 	//Menat to be used with physics, will be checked for regularly to see if player is in range or died.
 	void FixedUpdate() { //Allows for movements based on computers frames per second.
-		// Staying in contact calls killPlayer every physics step until the reload clears this
-		// object.
+		// inRange is cleared on the kill, so a contact takes one life even if more physics steps
+		// run before the scene reloads.
 		if(inRange) { //Checks to see if the player is in range.
+			inRange = false; //One contact, one life.
 			gameController.killPlayer(); //Kills the player and takes a life of the player.
 		} //End if
 	} //End FixedUpdate()

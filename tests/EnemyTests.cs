@@ -49,7 +49,9 @@ public class EnemyTests {
 		Assert.Equal("Lives: 3", Play.Text("LifeText"));
 	}
 
-	static void AssertPatrol(List<float> track, float from, float to) {
+	//Each step is speed x 0.02 long, and the walk turns at both bounds.
+	static void AssertPatrol(List<float> track, float from, float to, float speed) {
+		Assert.Equal(speed * 0.2f, System.Math.Abs(track[20] - track[10]), 3);
 		Assert.InRange(track.Min(), from - 0.15f, from + 0.05f);
 		Assert.InRange(track.Max(), to - 0.05f, to + 0.15f);
 		Assert.True(track.Last() > track.Min() + 1 && track.Last() < track.Max() - 1);
@@ -57,27 +59,33 @@ public class EnemyTests {
 
 	[Fact]
 	public void PatrolEnemyWalksToItsBoundAndBack() {
-		AssertPatrol(Play.Track("EnemyTest", 375).Select(p => p.y).ToList(), 0, 3);
+		AssertPatrol(Play.Track("EnemyTest", 375).Select(p => p.y).ToList(), 0, 3, 1);
 
-		Play.Start("Level1");
-		EnemyTest sideways = Play.Get<EnemyTest>("EnemyTest");
-		sideways.vertical = false;
-		sideways.XDif = -3;
-		AssertPatrol(Play.Track("EnemyTest", 375).Select(p => p.x).ToList(), 47, 50);
+		//Sideways XDif may point either way.
+		foreach(float dif in new[] { -3f, 3f }) {
+			Play.Start("Level1");
+			EnemyTest sideways = Play.Get<EnemyTest>("EnemyTest");
+			sideways.vertical = false;
+			sideways.XDif = dif;
+			sideways.enemySpeedX = 2;
+			AssertPatrol(Play.Track("EnemyTest", 187).Select(p => p.x).ToList(), System.Math.Min(50, 50 + dif), System.Math.Max(50, 50 + dif), 2);
+		}
 	}
 
 	[Fact]
 	public void KnightPatrolsInTheDarkStandsInTheLightAndKills() {
-		AssertPatrol(Play.Track("KnightEnemy", 100).Select(p => p.y).ToList(), 0, 3);
+		AssertPatrol(Play.Track("KnightEnemy", 187).Select(p => p.y).ToList(), 0, 3, 2);
 		Play.Type("V");
 		List<Vector3> lit = Play.Track("KnightEnemy", 20);
 		Assert.Equal(lit.First(), lit.Last());
 
-		Play.Start("Level1");
-		KnightEnemy sideways = Play.Get<KnightEnemy>("KnightEnemy");
-		sideways.vertical = false;
-		sideways.XDif = -3;
-		AssertPatrol(Play.Track("KnightEnemy", 100).Select(p => p.x).ToList(), 52, 55);
+		foreach(float dif in new[] { -3f, 3f }) {
+			Play.Start("Level1");
+			KnightEnemy sideways = Play.Get<KnightEnemy>("KnightEnemy");
+			sideways.vertical = false;
+			sideways.XDif = dif;
+			AssertPatrol(Play.Track("KnightEnemy", 187).Select(p => p.x).ToList(), System.Math.Min(55, 55 + dif), System.Math.Max(55, 55 + dif), 2);
+		}
 
 		Touch("KnightEnemy");
 		Assert.Equal("Lives: 2", Play.Text("LifeText"));
@@ -147,6 +155,7 @@ public class EnemyTests {
 			Play.Type("Escape");
 			Play.Type("click " + button);
 			Assert.Equal("TitleScene", Play.Scene);
+			Assert.Equal(1f, Time.timeScale);
 			Play.Type("click StartButton");
 			Play.Type("D 20");
 			Play.Type("wait 1");

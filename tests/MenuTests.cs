@@ -91,10 +91,12 @@ public class MenuTests {
 		Assert.True(music.enabled);
 		Play.Type("click StartButton");
 		Assert.Same(music.gameObject, Play.Get("MenuController"));
+		Assert.False(music.enabled);
 		Play.Type("Escape");
 		Play.Type("click MenuButton");
 		Assert.Equal("TitleScene", Play.Scene);
 		Assert.Same(music.gameObject, EngineHost.objects.Single(o => o.name == "MenuController"));
+		Assert.True(music.enabled);
 
 		Play.Start("Level1");
 		GameObject late = new GameObject("MenuController");

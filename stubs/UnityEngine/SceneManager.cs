@@ -1,5 +1,9 @@
 // Stand-in for the Unity engine: scenes, loaded by name at the end of the frame.
+using UnityEngine.Events;
+
 namespace UnityEngine.SceneManagement {
+
+	public enum LoadSceneMode { Single }
 
 	public struct Scene {
 		internal int handle; //0 for a scene that is not loaded.
@@ -27,6 +31,7 @@ namespace UnityEngine.SceneManagement {
 	public static class SceneManager {
 		internal static Scene active;
 		internal static string pending;
+		public static UnityAction<Scene, LoadSceneMode> sceneLoaded; //Called once a loaded scene's objects are awake.
 
 		public static void LoadScene(string sceneName) {
 			pending = sceneName;
