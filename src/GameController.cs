@@ -92,14 +92,14 @@ public class GameController : MonoBehaviour {
 			// same as 1.
 			keyRenderer.color = new Color(255, 255, 255); //Make the key image white
 		} else {
-			keyRenderer.color = new Color(0, 0, 0); //Make the key image black
+			keyRenderer.color = Color.black; //Make the key image black
 		} //End if
 
 		if(SceneManager.GetActiveScene() == SceneManager.GetSceneByName("Level4")) { //Check to see what the current scene is.
 			if(hasArtifact) { //If the player has the artifact
 				relicRenderer.color = new Color(255, 255, 255); //Make the artifact image white
 			} else {
-				relicRenderer.color = new Color(0, 0, 0); //Make the artifact image black
+				relicRenderer.color = Color.black; //Make the artifact image black
 			} //End if
 		} //End if
 
