@@ -64,13 +64,12 @@ public class LightScript : MonoBehaviour { //Base class that handles all light o
 
 	//changing the intensity when the light is on
 	void LightOn(bool isOn) { //control what the light is on or off
-		bool value = isOn; //getting turnon off from input transfered to value
-		if(value) { //is it on?
+		if(isOn) { //is it on?
 			lightSource.intensity = 3.5f; //yes, its on and produce 100% light
 			source.PlayOneShot(lightOn); //sound to be played on effect
 			isLightOn = true; //turn light on
 		} //End if
-		if(!value) { //is it not on?
+		if(!isOn) { //is it not on?
 			// Turning off plays no sound.
 			lightSource.intensity = 0f; //yes, its off and produce 0% lighet
 			isLightOn = false; //turn light off

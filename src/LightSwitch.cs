@@ -85,13 +85,12 @@ public class LightSwitch : LightScript {
 
 	void LightOn(bool isOn) { //If we want to add a different light radius later on, we can test it out here as well as to have the light be stronger.
 		// The base class Update is hidden here, so E does nothing on the player's lamp.
-		bool value = isOn; //The value will dictate whether the light is on and the player can interact with the light or not. IT will set true or false based on the Input function.
-		if(value == true) { //Checks to see if the player has turned on the flashlight.
+		if(isOn == true) { //Checks to see if the player has turned on the flashlight.
 			lightSource.intensity = 4.00f; //Sets the light intensity to a higher double to represent it having more power.
 			lightCollider.enabled = true; //Tells the compiler the object can collider, includes its tag function allowing it to work correctly with enemies.
 			isLightOn = true; //Changes isLightOn to be true.
 		} //End if
-		if(value == false) { //If the player has decided to turn off the flashlight.
+		if(isOn == false) { //If the player has decided to turn off the flashlight.
 			lightSource.intensity = 1.11f;  //Sets the light intensity to a mimimum so that the player almost never has the light on by default.
 			// The light collider is enabled only while the lamp is on.
 			lightCollider.enabled = false; //Tells the compiler the object can no longer collider, includes its tag function allowing it to work correctly with enemies.
